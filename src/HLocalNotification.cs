@@ -42,22 +42,22 @@ public class HLocalNotification
 
     public static void Initialize(bool isDebug)
     {
+        new AndroidJavaClass(fullClassName).CallStatic("Initialize", isDebug);
     }
 
     /// <summary>
-    /// This stub always returns 0 and schedules nothing.
+    /// Schedules a notification at fireDate and returns its id.
     /// </summary>
     public static int SetNotification(int id, DateTime fireDate, string title, string message, string country, string pushName, bool sound = true, bool vibrate = true, bool lights = true)
     {
-        return 0;
+        new AndroidJavaClass(fullClassName).CallStatic("SetNotification", id, (long)(fireDate - DateTime.Now).TotalMilliseconds, title, message, country, pushName, sound, vibrate, lights, bundleIdentifier);
+        return id;
     }
 
     public static int SendRepeatingNotification(int id, DateTime fireDate, TimeSpan timeout, string title, string message,
         Color32 bgColor, string languageType, string mdName)
     {
-        // The cast applies before the multiply, so fractional seconds are dropped: 1.9 s becomes
-        // 1000 ms.
-        return SendRepeatingNotification(id, fireDate, (int)timeout.TotalSeconds * 1000, title, message, bgColor, true, true, true, "app_icon", null, "default", languageType, mdName);
+        return SendRepeatingNotification(id, fireDate, (long)timeout.TotalMilliseconds, title, message, bgColor, true, true, true, "app_icon", null, "default", languageType, mdName);
     }
 
     static int SendRepeatingNotification(int id, DateTime fireDate, long timeoutMs, string title, string message,
@@ -65,11 +65,20 @@ public class HLocalNotification
         string soundName = null, string channel = "default", string languageType = "en", string mdName = "", params Action[] actions)
 
     {
-        return 0;
+        var javaActions = Array.ConvertAll(actions, a => new AndroidJavaObject(actionClassName, a.Identifier, a.Title, a.Icon, a.Foreground, a.GameObject, a.HandlerMethod));
+        new AndroidJavaClass(fullClassName).CallStatic("SetRepeatingNotification", id, (long)(fireDate - DateTime.Now).TotalMilliseconds, timeoutMs, title, message, ToInt(bgColor),
+            sound, vibrate, lights, bigIcon, soundName, channel, languageType, mdName, bundleIdentifier, javaActions);
+        return id;
     }
 
     public static void ClearNotifications(List<int> ids)
     {
+        var plugin = new AndroidJavaClass(fullClassName);
+        foreach (int id in ids)
+        {
+            plugin.CallStatic("CancelPendingNotification", id);
+        }
+        plugin.CallStatic("ClearShowingNotifications");
     }
 
     static int ToInt(Color32 color)
